@@ -13,7 +13,7 @@ namespace linq
     public class LinqToObjects : Form
     {
         private System.ComponentModel.IContainer components = null;
-        private Button button1;
+        private Button btnTestArray;
         private Button btnWhere;
         private Button btnWhere2;
         private Button btnOfType;
@@ -25,18 +25,18 @@ namespace linq
         private Button btnGroupBy;
         private Button btnGroupBy2;
         private Button btnOrderBy;
-        private Button btnOrderDis;
+        private Button btnOrderByDescending;
         private Button btnThenby;
         private Button btnReverse;
         private Button btnCount;
         private Button btnSum;
         private Button btnMinMax;
-        private Button btnMaxMin2;
+        private Button btnMinMax2;
         private Button btnAverage;
         private Button btnAverage2;
-        private Button Aggregate;
+        private Button btnAggregate;
         private Button btnAggregate2;
-        private Button btnCountme;
+        private Button btnTake;
         private Button btnSkip;
         private Button btnSkipWhile;
         private Button btnConcat;
@@ -45,7 +45,7 @@ namespace linq
         private Button btnLast;
         private Button btnLastOrDefault;
         private Button btnSingle;
-        private Button button2;
+        private Button btnSingleOrDefault;
         private Button btnElementAt;
         private Button btnDefaultEmpty;
         private Button btnRepeat;
@@ -119,7 +119,7 @@ namespace linq
         }
         private void InitializeComponent()
         {
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnTestArray = new System.Windows.Forms.Button();
             this.btnWhere = new System.Windows.Forms.Button();
             this.btnWhere2 = new System.Windows.Forms.Button();
             this.btnOfType = new System.Windows.Forms.Button();
@@ -131,18 +131,18 @@ namespace linq
             this.btnGroupBy = new System.Windows.Forms.Button();
             this.btnGroupBy2 = new System.Windows.Forms.Button();
             this.btnOrderBy = new System.Windows.Forms.Button();
-            this.btnOrderDis = new System.Windows.Forms.Button();
+            this.btnOrderByDescending = new System.Windows.Forms.Button();
             this.btnThenby = new System.Windows.Forms.Button();
             this.btnReverse = new System.Windows.Forms.Button();
             this.btnCount = new System.Windows.Forms.Button();
             this.btnSum = new System.Windows.Forms.Button();
             this.btnMinMax = new System.Windows.Forms.Button();
-            this.btnMaxMin2 = new System.Windows.Forms.Button();
+            this.btnMinMax2 = new System.Windows.Forms.Button();
             this.btnAverage = new System.Windows.Forms.Button();
             this.btnAverage2 = new System.Windows.Forms.Button();
-            this.Aggregate = new System.Windows.Forms.Button();
+            this.btnAggregate = new System.Windows.Forms.Button();
             this.btnAggregate2 = new System.Windows.Forms.Button();
-            this.btnCountme = new System.Windows.Forms.Button();
+            this.btnTake = new System.Windows.Forms.Button();
             this.btnSkip = new System.Windows.Forms.Button();
             this.btnSkipWhile = new System.Windows.Forms.Button();
             this.btnConcat = new System.Windows.Forms.Button();
@@ -151,7 +151,7 @@ namespace linq
             this.btnLast = new System.Windows.Forms.Button();
             this.btnLastOrDefault = new System.Windows.Forms.Button();
             this.btnSingle = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnSingleOrDefault = new System.Windows.Forms.Button();
             this.btnElementAt = new System.Windows.Forms.Button();
             this.btnDefaultEmpty = new System.Windows.Forms.Button();
             this.btnRepeat = new System.Windows.Forms.Button();
@@ -173,16 +173,16 @@ namespace linq
             this.btnSample = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // button1
+            // btnTestArray
             // 
-            this.button1.BackColor = System.Drawing.Color.Azure;
-            this.button1.Location = new System.Drawing.Point(3, 4);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 0;
-            this.button1.Text = "Test Array";
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnTestArray.BackColor = System.Drawing.Color.Azure;
+            this.btnTestArray.Location = new System.Drawing.Point(3, 4);
+            this.btnTestArray.Name = "btnTestArray";
+            this.btnTestArray.Size = new System.Drawing.Size(75, 23);
+            this.btnTestArray.TabIndex = 0;
+            this.btnTestArray.Text = "Test Array";
+            this.btnTestArray.UseVisualStyleBackColor = false;
+            this.btnTestArray.Click += new System.EventHandler(this.btnTestArray_Click);
             // 
             // btnWhere
             // 
@@ -305,16 +305,16 @@ namespace linq
             this.btnOrderBy.UseVisualStyleBackColor = false;
             this.btnOrderBy.Click += new System.EventHandler(this.btnOrderBy_Click);
             // 
-            // btnOrderDis
+            // btnOrderByDescending
             // 
-            this.btnOrderDis.BackColor = System.Drawing.Color.Azure;
-            this.btnOrderDis.Location = new System.Drawing.Point(3, 395);
-            this.btnOrderDis.Name = "btnOrderDis";
-            this.btnOrderDis.Size = new System.Drawing.Size(75, 37);
-            this.btnOrderDis.TabIndex = 10;
-            this.btnOrderDis.Text = "OrderBy descending";
-            this.btnOrderDis.UseVisualStyleBackColor = false;
-            this.btnOrderDis.Click += new System.EventHandler(this.btnOrderDis_Click);
+            this.btnOrderByDescending.BackColor = System.Drawing.Color.Azure;
+            this.btnOrderByDescending.Location = new System.Drawing.Point(3, 395);
+            this.btnOrderByDescending.Name = "btnOrderByDescending";
+            this.btnOrderByDescending.Size = new System.Drawing.Size(75, 37);
+            this.btnOrderByDescending.TabIndex = 10;
+            this.btnOrderByDescending.Text = "OrderBy descending";
+            this.btnOrderByDescending.UseVisualStyleBackColor = false;
+            this.btnOrderByDescending.Click += new System.EventHandler(this.btnOrderByDescending_Click);
             // 
             // btnThenby
             // 
@@ -371,16 +371,16 @@ namespace linq
             this.btnMinMax.UseVisualStyleBackColor = false;
             this.btnMinMax.Click += new System.EventHandler(this.btnMinMax_Click);
             // 
-            // btnMaxMin2
+            // btnMinMax2
             // 
-            this.btnMaxMin2.BackColor = System.Drawing.Color.Azure;
-            this.btnMaxMin2.Location = new System.Drawing.Point(84, 172);
-            this.btnMaxMin2.Name = "btnMaxMin2";
-            this.btnMaxMin2.Size = new System.Drawing.Size(75, 23);
-            this.btnMaxMin2.TabIndex = 15;
-            this.btnMaxMin2.Text = "Min && Max 2";
-            this.btnMaxMin2.UseVisualStyleBackColor = false;
-            this.btnMaxMin2.Click += new System.EventHandler(this.btnMinMax2_Click);
+            this.btnMinMax2.BackColor = System.Drawing.Color.Azure;
+            this.btnMinMax2.Location = new System.Drawing.Point(84, 172);
+            this.btnMinMax2.Name = "btnMinMax2";
+            this.btnMinMax2.Size = new System.Drawing.Size(75, 23);
+            this.btnMinMax2.TabIndex = 15;
+            this.btnMinMax2.Text = "Min && Max 2";
+            this.btnMinMax2.UseVisualStyleBackColor = false;
+            this.btnMinMax2.Click += new System.EventHandler(this.btnMinMax2_Click);
             // 
             // btnAverage
             // 
@@ -404,16 +404,16 @@ namespace linq
             this.btnAverage2.UseVisualStyleBackColor = false;
             this.btnAverage2.Click += new System.EventHandler(this.btnAverage2_Click);
             // 
-            // Aggregate
+            // btnAggregate
             // 
-            this.Aggregate.BackColor = System.Drawing.Color.Azure;
-            this.Aggregate.Location = new System.Drawing.Point(84, 270);
-            this.Aggregate.Name = "Aggregate";
-            this.Aggregate.Size = new System.Drawing.Size(75, 37);
-            this.Aggregate.TabIndex = 17;
-            this.Aggregate.Text = "Aggregate";
-            this.Aggregate.UseVisualStyleBackColor = false;
-            this.Aggregate.Click += new System.EventHandler(this.Aggregate_Click);
+            this.btnAggregate.BackColor = System.Drawing.Color.Azure;
+            this.btnAggregate.Location = new System.Drawing.Point(84, 270);
+            this.btnAggregate.Name = "btnAggregate";
+            this.btnAggregate.Size = new System.Drawing.Size(75, 37);
+            this.btnAggregate.TabIndex = 17;
+            this.btnAggregate.Text = "Aggregate";
+            this.btnAggregate.UseVisualStyleBackColor = false;
+            this.btnAggregate.Click += new System.EventHandler(this.btnAggregate_Click);
             // 
             // btnAggregate2
             // 
@@ -426,16 +426,16 @@ namespace linq
             this.btnAggregate2.UseVisualStyleBackColor = false;
             this.btnAggregate2.Click += new System.EventHandler(this.btnAggregate2_Click);
             // 
-            // btnCountme
+            // btnTake
             // 
-            this.btnCountme.BackColor = System.Drawing.Color.Azure;
-            this.btnCountme.Location = new System.Drawing.Point(84, 340);
-            this.btnCountme.Name = "btnCountme";
-            this.btnCountme.Size = new System.Drawing.Size(75, 23);
-            this.btnCountme.TabIndex = 18;
-            this.btnCountme.Text = "Take";
-            this.btnCountme.UseVisualStyleBackColor = false;
-            this.btnCountme.Click += new System.EventHandler(this.btnCountme_Click);
+            this.btnTake.BackColor = System.Drawing.Color.Azure;
+            this.btnTake.Location = new System.Drawing.Point(84, 340);
+            this.btnTake.Name = "btnTake";
+            this.btnTake.Size = new System.Drawing.Size(75, 23);
+            this.btnTake.TabIndex = 18;
+            this.btnTake.Text = "Take";
+            this.btnTake.UseVisualStyleBackColor = false;
+            this.btnTake.Click += new System.EventHandler(this.btnTake_Click);
             // 
             // btnSkip
             // 
@@ -525,16 +525,16 @@ namespace linq
             this.btnSingle.UseVisualStyleBackColor = false;
             this.btnSingle.Click += new System.EventHandler(this.btnSingle_Click);
             // 
-            // button2
+            // btnSingleOrDefault
             // 
-            this.button2.BackColor = System.Drawing.Color.Azure;
-            this.button2.Location = new System.Drawing.Point(165, 200);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(75, 37);
-            this.button2.TabIndex = 24;
-            this.button2.Text = "SingleOrDefault";
-            this.button2.UseVisualStyleBackColor = false;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnSingleOrDefault.BackColor = System.Drawing.Color.Azure;
+            this.btnSingleOrDefault.Location = new System.Drawing.Point(165, 200);
+            this.btnSingleOrDefault.Name = "btnSingleOrDefault";
+            this.btnSingleOrDefault.Size = new System.Drawing.Size(75, 37);
+            this.btnSingleOrDefault.TabIndex = 24;
+            this.btnSingleOrDefault.Text = "SingleOrDefault";
+            this.btnSingleOrDefault.UseVisualStyleBackColor = false;
+            this.btnSingleOrDefault.Click += new System.EventHandler(this.btnSingleOrDefault_Click);
             // 
             // btnElementAt
             // 
@@ -769,7 +769,7 @@ namespace linq
             this.Controls.Add(this.btnRepeat);
             this.Controls.Add(this.btnDefaultEmpty);
             this.Controls.Add(this.btnElementAt);
-            this.Controls.Add(this.button2);
+            this.Controls.Add(this.btnSingleOrDefault);
             this.Controls.Add(this.btnSingle);
             this.Controls.Add(this.btnLastOrDefault);
             this.Controls.Add(this.btnLast);
@@ -778,18 +778,18 @@ namespace linq
             this.Controls.Add(this.btnConcat);
             this.Controls.Add(this.btnSkipWhile);
             this.Controls.Add(this.btnSkip);
-            this.Controls.Add(this.btnCountme);
+            this.Controls.Add(this.btnTake);
             this.Controls.Add(this.btnAggregate2);
-            this.Controls.Add(this.Aggregate);
+            this.Controls.Add(this.btnAggregate);
             this.Controls.Add(this.btnAverage2);
             this.Controls.Add(this.btnAverage);
-            this.Controls.Add(this.btnMaxMin2);
+            this.Controls.Add(this.btnMinMax2);
             this.Controls.Add(this.btnMinMax);
             this.Controls.Add(this.btnSum);
             this.Controls.Add(this.btnCount);
             this.Controls.Add(this.btnReverse);
             this.Controls.Add(this.btnThenby);
-            this.Controls.Add(this.btnOrderDis);
+            this.Controls.Add(this.btnOrderByDescending);
             this.Controls.Add(this.btnOrderBy);
             this.Controls.Add(this.btnGroupBy2);
             this.Controls.Add(this.btnGroupBy);
@@ -801,7 +801,7 @@ namespace linq
             this.Controls.Add(this.btnOfType);
             this.Controls.Add(this.btnWhere2);
             this.Controls.Add(this.btnWhere);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnTestArray);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -815,7 +815,7 @@ namespace linq
 
         }
         #region Restiriction
-        private void button1_Click(object sender, EventArgs e)
+        private void btnTestArray_Click(object sender, EventArgs e)
         {
             string[] source = { "hello world", "hello LINQ", "hello Dorvera" };
             IEnumerable<string> result =
@@ -1010,7 +1010,7 @@ namespace linq
                     MessageBox.Show(grouping.Family);
             
         }
-        private void btnOrderDis_Click(object sender, EventArgs e)
+        private void btnOrderByDescending_Click(object sender, EventArgs e)
         {
             List<Customer> customers = new List<Customer>{ new Customer { Name = "Dorvera", Family = "Calnevia", Country = "iran", CustomerID = 0 },
                                                            new Customer { Name = "Sam", Family = "Keller", Country = "england", CustomerID = 1 },
@@ -1120,7 +1120,7 @@ namespace linq
             MessageBox.Show(aggregateQuery.Average(c => c.Total).ToString());
 
         }
-        private void Aggregate_Click(object sender, EventArgs e)
+        private void btnAggregate_Click(object sender, EventArgs e)
         {
             List<int> numbers = new List<int>() { 1, 1, 2, 3, 5, 8, 13 };
             // Assigning to counter inside the lambda has no effect beyond the returned value; the
@@ -1142,7 +1142,7 @@ namespace linq
         #endregion
 
         #region Partitioning
-        private void btnCountme_Click(object sender, EventArgs e)
+        private void btnTake_Click(object sender, EventArgs e)
         {
             // Appending to a null string treats null as empty, so no initial "" is needed; the
             // trailing ", " after the last item is kept. Take(5) gives "1, 1, 2, 3, 5, " and would
@@ -1237,7 +1237,7 @@ namespace linq
             int num = numbers.Single(c => c == 5);
             MessageBox.Show(num.ToString());
         }
-        private void button2_Click(object sender, EventArgs e)
+        private void btnSingleOrDefault_Click(object sender, EventArgs e)
         {
             List<int> numbers = new List<int>() { 1, 3, 2, 3, 5, 8, 13 };
             // One match gives 2 and no match gives 0, but two or more matches still throw
