@@ -814,7 +814,7 @@ namespace linq
             this.ResumeLayout(false);
 
         }
-        #region Restiriction
+        #region Restriction
         private void btnTestArray_Click(object sender, EventArgs e)
         {
             string[] source = { "hello world", "hello LINQ", "hello Dorvera" };
@@ -984,12 +984,12 @@ namespace linq
             from cc in customers.GroupBy(c => c.Country)
             select new
             {
-                Cuntry = cc.Key,
+                Country = cc.Key,
                 Count = cc.Count()
             };
             foreach (var group in queryResult)
             {
-                MessageBox.Show(group.Count + " Customer from " + group.Cuntry);
+                MessageBox.Show(group.Count + " Customer from " + group.Country);
             }
         }
 
@@ -1006,8 +1006,8 @@ namespace linq
             // OrderBy is stable, so the two "Brandt" customers keep their list order (ID 2 before
             // ID 3).
             var query = customers.OrderBy(c=>c.Family);
-            foreach (var grouping in query)       
-                    MessageBox.Show(grouping.Family);
+            foreach (var customer in query)       
+                    MessageBox.Show(customer.Family);
             
         }
         private void btnOrderByDescending_Click(object sender, EventArgs e)
@@ -1021,8 +1021,8 @@ namespace linq
             // others alphabetically rather than after the uppercase ones. Descending gives Keller,
             // Calnevia, Brandt, akbarpoor.
             var query = customers.OrderByDescending(c => c.Family);
-            foreach (var grouping in query)
-                MessageBox.Show(grouping.Family);
+            foreach (var customer in query)
+                MessageBox.Show(customer.Family);
         }
         private void btnThenby_Click(object sender, EventArgs e)
         {
@@ -1034,8 +1034,8 @@ namespace linq
             // ThenBy only breaks ties in Name, and the names here are all different. The sort is
             // by Name (akbar, Dorvera, Leo, Sam), but the families are what is displayed.
             var query = customers.OrderBy(c=>c.Name).ThenBy(c => c.Family);
-            foreach (var grouping in query)
-                MessageBox.Show(grouping.Family);
+            foreach (var customer in query)
+                MessageBox.Show(customer.Family);
         }
         private void btnReverse_Click(object sender, EventArgs e)
         {
@@ -1047,8 +1047,8 @@ namespace linq
             var query = customers.OrderBy(c => c.Family);
             // Reverse buffers the whole ordered sequence before yielding. Because the sort is
             // stable, the two "Brandt" rows also come out swapped: ID 3 before ID 2.
-            foreach (var grouping in query.Reverse())
-                MessageBox.Show(grouping.Family);
+            foreach (var customer in query.Reverse())
+                MessageBox.Show(customer.Family);
         }
         #endregion
 
@@ -1088,7 +1088,7 @@ namespace linq
             // The query is deferred, so the foreach, Max and Min each run the join again over the
             // same four rows. Max gives 1200 and Min gives 200.
             var aggregateQuery = customers.Join(orders, c => c.CustomerID, o => o.CustomerID,
-                 (c, o) => new { CustomerID = c.CustomerID, CustomrName = c.Family, Total = o.Total });
+                 (c, o) => new { CustomerID = c.CustomerID, CustomerName = c.Family, Total = o.Total });
             foreach (var item in aggregateQuery)
             {
                 MessageBox.Show(item.Total.ToString());
@@ -1114,7 +1114,7 @@ namespace linq
                                                    new Order { CustomerID = 0, Total = 500 } 
                                                  };
             var aggregateQuery = customers.Join(orders, c => c.CustomerID, o => o.CustomerID,
-                 (c, o) => new { CustomerID = c.CustomerID, CustomrName = c.Family, Total = o.Total });
+                 (c, o) => new { CustomerID = c.CustomerID, CustomerName = c.Family, Total = o.Total });
             // (1000 + 1200 + 200 + 500) / 4 = 725, computed as a decimal. An empty join result
             // would throw InvalidOperationException.
             MessageBox.Show(aggregateQuery.Average(c => c.Total).ToString());
