@@ -965,10 +965,10 @@ namespace linq
             var query = customers.GroupBy(c => c.Country);
             foreach (var grouping in query)
             {
-                MessageBox.Show(grouping.Key.ToString());
+                MessageBox.Show(grouping.Key);
                 foreach (Customer c in grouping)
                 {
-                    MessageBox.Show(c.Name.ToString());
+                    MessageBox.Show(c.Name);
                 }
             }
         }
@@ -1127,7 +1127,7 @@ namespace linq
             // fold is a running sum, 1+1+2+3+5+8+13 = 33. Without a seed, an empty list would
             // throw.
             var result = numbers.Aggregate((counter, listItem) => counter = counter + listItem);
-            MessageBox.Show(String.Format("Aggregate count is: " + result));
+            MessageBox.Show("Aggregate count is: " + result);
         }
         private void btnAggregate2_Click(object sender, EventArgs e)
         {
