@@ -1410,7 +1410,7 @@ namespace linq
                                                            new Customer { Name = "Leo", Family = "Brandt", Country = "india", CustomerID = 2 },
                                                            new Customer { Name="akbar",Family="akbarpoor" ,Country="iran", CustomerID= 3 }
                                                         };
-            // The key is the first character of Family, compared case-sensitively: 'D', 'K', 'B',
+            // The key is the first character of Family, compared case-sensitively: 'C', 'K', 'B',
             // 'a'. An empty Family would make Substring throw ArgumentOutOfRangeException, and a
             // null one NullReferenceException.
             ILookup<char, string> names = customers.ToLookup(p => Convert.ToChar(p.Family.Substring(0, 1))
